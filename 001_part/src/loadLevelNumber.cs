@@ -21,7 +21,8 @@ public class loadLevelNumber : UnityEngine.MonoBehaviour
         // Publishes the chosen level through a static field, so the value survives the scene
         // change to the next scene.
         mainController.levelNumber = levelNum;
-        levelPlayed = true;
+        // Asks the next scene's mainController.Awake to start the music again.
+        mainController.isLevelMusic = true;
         print("level Number ................" + mainController.levelNumber);
 	}
 
