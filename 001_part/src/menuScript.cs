@@ -560,6 +560,16 @@ public class menuScript : UnityEngine.MonoBehaviour
 					mainController.isPausePressed = false;
 					UnityEngine.Application.LoadLevel("level");
 				}
+				// Pause: the pirate script slides the pause panel in while the flag is set, then
+				// stops time and shows the plain button again.
+				if ((hit.collider).name == "Pause")
+				{
+					(hit.collider).renderer.enabled = false;
+					UnityEngine.GameObject pauseGlowObject = UnityEngine.GameObject.Find("PauseGlow");
+					pauseGlowObject.renderer.enabled = true;
+					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), false);
+					mainController.isPausePressed = true;
+				}
 				// Resume stays in the current scene. Setting timeScale back to 1 restarts physics
 				// and timed coroutines that pausing may have frozen.
 				if ((hit.collider).tag == "resume")
