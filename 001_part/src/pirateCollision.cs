@@ -269,6 +269,9 @@ public class pirateCollision : MonoBehaviour
 			StartCoroutine_Auto(LevelPauseSlideIn());
 		if (!mainController.isPausePressed)
 			StartCoroutine_Auto(LevelPauseSlideOut());
+		// The result panels' buttons are read on every frame while a panel is up.
+		if (mainController.isLevelFailed || mainController.isLevelClear)
+			nextPrevious();
 	}
 
 	public virtual IEnumerator AnimateBoxSlideIn()
@@ -288,7 +291,6 @@ public class pirateCollision : MonoBehaviour
 				vector = slideMoveFailed.transform.position;
 				vector.x = x2 = a;
 				slideMoveFailed.transform.position = b = vector;
-				nextPrevious();
 				yield return null;
 			}
 			mainController.showLevelFailedScore = true;
@@ -341,7 +343,6 @@ public class pirateCollision : MonoBehaviour
 				vector = slideMoveCleared.transform.position;
 				vector.x = x2 = a;
 				slideMoveCleared.transform.position = b = vector;
-				nextPrevious();
 				yield return null;
 			}
 			mainController.showScore = true;

@@ -187,6 +187,11 @@ public class pirateCollision1 : MonoBehaviour
 		{
 			StartCoroutine(LevelPauseSlideOut());
 		}
+		// The result panels' buttons are read on every frame while a panel is up.
+		if (mainController.isLevelFailed || mainController.isLevelClear)
+		{
+			nextPrevious();
+		}
 	}
 
 	public virtual IEnumerator AnimateBoxSlideIn()
@@ -206,9 +211,6 @@ public class pirateCollision1 : MonoBehaviour
 				Vector3 vector = slideMoveFailed.transform.position;
 				vector.x = num;
 				slideMoveFailed.transform.position = vector;
-				// Button clicks are only polled while the panel is still moving. Once it has
-				// finished sliding, nothing here reads the replay, back or next buttons.
-				nextPrevious();
 				yield return null;
 			}
 			mainController.showLevelFailedScore = true;
@@ -253,7 +255,6 @@ public class pirateCollision1 : MonoBehaviour
 				Vector3 vector = slideMoveCleared.transform.position;
 				vector.x = num;
 				slideMoveCleared.transform.position = vector;
-				nextPrevious();
 				yield return null;
 			}
 			mainController.showScore = true;
