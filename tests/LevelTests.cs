@@ -33,8 +33,64 @@ public class ProgressTests : Scene
 	}
 }
 
+public class MusicTests : Scene
+{
+	[Fact]
+	public void ALevelStopsTheMusicAndTheNextSceneStartsItAgainWhenItIsOn()
+	{
+		PlayerPrefs.SetString("music", "True");
+		GameObject music = Make("BGSound");
+		Add<loadLevelNumber>(Make("level")).levelNum = 7;
+		EngineHost.RunFrame();
+		Assert.Contains("audio BGSound Stop", Printed());
+		Assert.Equal(7, mainController.levelNumber);
+		MakeAll("SoundNo", "MusicNo", "SoundYes", "MusicYes");
+		Add<mainController>(Make("controller"));
+		Assert.Equal("audio BGSound Play (no clip)\n", Printed());
+		Assert.True(music.audio.isPlaying);
+		Add<mainController>(Make("controller2"));
+		Assert.Equal("", Printed());
+		PlayerPrefs.SetString("music", "False");
+		Add<loadLevelNumber>(Make("level2")).levelNum = 8;
+		EngineHost.RunFrame();
+		Printed();
+		Add<mainController>(Make("controller3"));
+		Assert.DoesNotContain("Play", Printed());
+	}
+}
+
 public class LevelTests : Scene
 {
+	[Theory]
+	[InlineData(typeof(pirateCollision))]
+	[InlineData(typeof(pirateCollision1))]
+	public void ResultPanelButtonsAnswerEachTapOnceAfterThePanelStops(Type pirateScript)
+	{
+		MonoBehaviour pirate = Level(3, pirateScript);
+		Make("nextButton", "nextLevel");
+		Make("backButton", "back");
+		Make("refreshButton", "refresh");
+		EngineHost.Collide(pirate.gameObject, Make("treasure", "Treasure"));
+		Run(0.1f);
+		Assert.True(X("clearedPanel") > 0);
+		Printed();
+		Tap("nextButton");
+		Assert.Equal(new[] { "LoadLevel \"Level4\"" }, Loaded());
+		Run(1.5f);
+		Printed();
+		Tap("nextButton");
+		Assert.Equal(new[] { "LoadLevel \"Level4\"" }, Loaded());
+		Tap("refreshButton");
+		Assert.Equal(new[] { "LoadLevel \"Level3\"" }, Loaded());
+		EngineHost.Collide(pirate.gameObject, Make("ground", "Ground"));
+		Run(1);
+		Printed();
+		Tap("backButton");
+		Assert.Equal(new[] { "LoadLevel \"Level2\"" }, Loaded());
+		Tap("backButton");
+		Assert.Empty(Loaded());
+	}
+
 	[Theory]
 	[InlineData(typeof(pirateCollision))]
 	[InlineData(typeof(pirateCollision1))]
@@ -134,6 +190,32 @@ public class LevelTests : Scene
 		Assert.Equal("", Printed());
 		script.OnCollision(Make("ground", "Ground"));
 		Assert.Equal("LoadLevel \"Level_cleared_1\"\n", Printed());
+	}
+}
+
+public class PauseTests : Scene
+{
+	[Theory]
+	[InlineData(typeof(pirateCollision))]
+	[InlineData(typeof(pirateCollision1))]
+	public void PauseSlidesThePanelInAndStopsTimeUntilResume(Type pirateScript)
+	{
+		Level(1, pirateScript);
+		Menu();
+		Make("resumeButton", "resume");
+		Tap("Pause");
+		Assert.True(mainController.isPausePressed);
+		Assert.True(Shown("PauseGlow") && !Shown("Pause"));
+		Run(0.5f);
+		Assert.True(X("pausePanel") < 0);
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(Shown("Pause") && !Shown("PauseGlow"));
+		Tap("resumeButton");
+		Assert.Equal(1, Time.timeScale);
+		Run(1);
+		Assert.Equal(350, X("pausePanel"));
+		Assert.False(mainController.isPausePressed);
+		Assert.Equal(1, Time.timeScale);
 	}
 }
 

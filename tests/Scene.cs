@@ -42,6 +42,12 @@ public abstract class Scene : IDisposable
 		return text;
 	}
 
+	/// <summary>The levels whose load was asked for since the last call to Printed.</summary>
+	protected string[] Loaded()
+	{
+		return System.Array.FindAll(Printed().Split('\n'), line => line.StartsWith("LoadLevel"));
+	}
+
 	/// <summary>An object at a spot of its own, so that taps on different objects never hit the same box.</summary>
 	protected GameObject Make(string name, string tag = "Untagged")
 	{
