@@ -88,14 +88,18 @@ public static class Program
 	// new NAME [TAG] [X Y]: without X Y, the object gets a spot of its own along y.
 	static void New(string[] words)
 	{
-		int coordinates = words.Length - 2 >= 2 && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out _)
-			&& float.TryParse(words[words.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? 2 : 0;
 		GameObject obj = new GameObject(words[1]);
-		if (words.Length - 2 - coordinates == 1)
+		int last = words.Length - 1;
+		if (last >= 3 && float.TryParse(words[last - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
+			&& float.TryParse(words[last], NumberStyles.Float, CultureInfo.InvariantCulture, out float y))
+		{
+			obj.transform.position = new Vector3(x, y, 0);
+			last -= 2;
+		}
+		else
+			obj.transform.position = new Vector3(0, nextY += 2, 0);
+		if (last == 2)
 			obj.tag = words[2];
-		obj.transform.position = coordinates == 2
-			? new Vector3(Number(words[words.Length - 2]), Number(words[words.Length - 1]), 0)
-			: new Vector3(0, nextY += 2, 0);
 	}
 
 	static void Set(GameObject target, string scriptName, string fieldName, string value)
@@ -116,11 +120,6 @@ public static class Program
 			field.SetValue(script, GameObject.Find(value));
 		else
 			Console.WriteLine("cannot set " + fieldName + " to " + value);
-	}
-
-	static float Number(string text)
-	{
-		return float.Parse(text, CultureInfo.InvariantCulture);
 	}
 
 	// The words of the line from the given one on, spaces kept.

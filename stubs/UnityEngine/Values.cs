@@ -20,8 +20,6 @@ namespace UnityEngine
 
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 
-		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
-
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
 			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
