@@ -295,26 +295,17 @@ public class RatingTests : Scene
 		return pirate;
 	}
 
-	[Fact]
-	public void YesLeadsToTheReviewPage()
+	[Theory]
+	[InlineData(20, "Yes", "[Review] [No Thanks]", "Review", "open the store's review page")]
+	[InlineData(40, "No", "[Feedback] [No Thanks]", "Feedback", "OpenURL mailto:")]
+	public void YesLeadsToTheReviewPageAndNoToTheFeedbackMail(int level, string answer, string nextAlert, string nextAnswer, string opened)
 	{
-		Clear(20);
+		Clear(level);
 		Assert.Contains("[Yes] [No]", Printed());
-		Assert.True(EtceteraAndroidManager.PressAlertButton("Yes"));
-		Assert.Contains("[Review] [No Thanks]", Printed());
-		EtceteraAndroidManager.PressAlertButton("Review");
-		Assert.Contains("open the store's review page", Printed());
-		Assert.Equal(0, PlayerPrefs.GetInt("FRON", 1));
-	}
-
-	[Fact]
-	public void NoLeadsToTheFeedbackMail()
-	{
-		Clear(40);
-		EtceteraAndroidManager.PressAlertButton("No");
-		Assert.Contains("[Feedback] [No Thanks]", Printed());
-		EtceteraAndroidManager.PressAlertButton("Feedback");
-		Assert.Contains("OpenURL mailto:", Printed());
+		Assert.True(EtceteraAndroidManager.PressAlertButton(answer));
+		Assert.Contains(nextAlert, Printed());
+		Assert.True(EtceteraAndroidManager.PressAlertButton(nextAnswer));
+		Assert.Contains(opened, Printed());
 		Assert.Equal(0, PlayerPrefs.GetInt("FRON", 1));
 	}
 

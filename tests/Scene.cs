@@ -65,7 +65,12 @@ public abstract class Scene : IDisposable
 
 	protected T Add<T>(GameObject obj) where T : MonoBehaviour
 	{
-		T script = obj.AddComponent<T>();
+		return (T)Add(obj, typeof(T));
+	}
+
+	protected static MonoBehaviour Add(GameObject obj, Type type)
+	{
+		MonoBehaviour script = obj.AddComponent(type);
 		EngineHost.FillPlaceholders(script);
 		return script;
 	}
@@ -117,8 +122,7 @@ public abstract class Scene : IDisposable
 
 	protected MonoBehaviour Pirate(Type pirateScript)
 	{
-		MonoBehaviour pirate = Make("pirate").AddComponent(pirateScript);
-		EngineHost.FillPlaceholders(pirate);
+		MonoBehaviour pirate = Add(Make("pirate"), pirateScript);
 		Set(pirate, "slideMoveFailed", GameObject.Find("failedPanel") ?? Make("failedPanel"));
 		Set(pirate, "slideMoveCleared", GameObject.Find("clearedPanel") ?? Make("clearedPanel"));
 		Set(pirate, "pauseMenu", GameObject.Find("pausePanel") ?? Make("pausePanel"));
