@@ -51,8 +51,6 @@ namespace UnityEngine
 
 		public AudioSource audio { get { return gameObject.audio; } }
 
-		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-
 		public string tag
 		{
 			get { return gameObject.tag; }
