@@ -201,7 +201,10 @@ public class PauseTests : Scene
 	public void PauseSlidesThePanelInAndStopsTimeUntilResume(Type pirateScript)
 	{
 		Level(1, pirateScript);
-		Menu();
+		Add<menuScript>(Make("GUI"));
+		EngineHost.RunFrame();
+		Assert.DoesNotContain("Exception", Printed());
+		Assert.False(Shown("resumeGlow"));
 		Make("resumeButton", "resume");
 		Tap("Pause");
 		Assert.True(mainController.isPausePressed);

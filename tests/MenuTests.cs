@@ -47,11 +47,15 @@ public class MenuTests : Scene
 			Assert.Contains("audio GUI Play", printed);
 			Assert.Equal(!button.unpauses, mainController.isPausePressed);
 		}
-		MakeAll("arrowGlow", "ClearGlow", "levelfailGlow");
 		Make("levels1", "levels1");
 		Tap("levels1");
-		Assert.Contains("LoadLevel \"leveldouble\"", Printed());
+		string levels1 = Printed();
+		Assert.Contains("LoadLevel \"leveldouble\"", levels1);
+		Assert.DoesNotContain("Exception", levels1);
 		Assert.True(levelDouble.levelDoubleStart);
+		MakeAll("arrowGlow", "ClearGlow", "levelfailGlow");
+		Tap("levels1");
+		Assert.True(Shown("arrowGlow") && Shown("ClearGlow") && Shown("levelfailGlow"));
 		Tap("levels");
 		Assert.False(levelDouble.levelDoubleStart);
 	}

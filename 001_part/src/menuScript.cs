@@ -225,20 +225,18 @@ public class menuScript : UnityEngine.MonoBehaviour
 		this.levelLockedPopUp = UnityEngine.GameObject.Find("levelLockPopUp");
 		this.levelLockedClose = UnityEngine.GameObject.Find("closePopUp");
 		this.levelLockedCloseGlow = UnityEngine.GameObject.Find("closePopUpGlow");
-		// These null checks guard nothing: the renderer access after each one still runs, so the
-		// named objects must exist in every scene using this script.
 		if ((System.Object)this.levelLockedPopUp != null)
 		{
+			this.levelLockedPopUp.renderer.enabled = false;
 		}
-		this.levelLockedPopUp.renderer.enabled = false;
 		if ((System.Object)this.levelLockedClose != null)
 		{
+			this.levelLockedClose.renderer.enabled = false;
 		}
-		this.levelLockedClose.renderer.enabled = false;
 		if ((System.Object)this.levelLockedCloseGlow != null)
 		{
+			this.levelLockedCloseGlow.renderer.enabled = false;
 		}
-		this.levelLockedCloseGlow.renderer.enabled = false;
 		// An unset key reads as an empty string, which playSound treats the same as any value
 		// other than "True", so sound stays silent.
 		this.sndPlay = UnityEngine.PlayerPrefs.GetString("sound");
@@ -246,23 +244,23 @@ public class menuScript : UnityEngine.MonoBehaviour
 		this.settingGlowObject = UnityEngine.GameObject.Find("settingGlow");
 		if ((System.Object)this.settingGlowObject != null)
 		{
+			this.settingGlowObject.renderer.enabled = false;
 		}
-		this.settingGlowObject.renderer.enabled = false;
 		this.settingObject = UnityEngine.GameObject.Find("setting");
 		if ((System.Object)this.settingObject != null)
 		{
+			this.settingObject.renderer.enabled = true;
 		}
-		this.settingObject.renderer.enabled = true;
 		this.resumeGlowObject = UnityEngine.GameObject.Find("resumeGlow");
 		if ((System.Object)this.resumeGlowObject != null)
 		{
+			this.resumeGlowObject.renderer.enabled = false;
 		}
-		this.resumeGlowObject.renderer.enabled = false;
 		this.resumeObject = UnityEngine.GameObject.Find("resume");
 		if ((System.Object)this.resumeObject != null)
 		{
+			this.resumeObject.renderer.enabled = true;
 		}
-		this.resumeObject.renderer.enabled = true;
 	}
 	
 	//open menu
@@ -367,7 +365,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 					UnityEngine.Application.LoadLevel("level");
 				}
 				// The tag "levels1" is matched by three blocks (here and two more below). One tap
-				// on it runs all three and enables the arrow, Clear and levelfail glows.
+				// on it runs all three and enables whichever of the arrow, Clear and levelfail
+				// glows the scene holds.
 				if ((hit.collider).tag == "levels1")
 				{
 					// This branch re-shows the tagged object instead of hiding it like the other
@@ -376,7 +375,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 					UnityEngine.GameObject gameobj = UnityEngine.GameObject.FindWithTag("levels1");
 					gameobj.renderer.enabled = true;
 					this.arrowGlowObject = UnityEngine.GameObject.Find("arrowGlow");
-					this.arrowGlowObject.renderer.enabled = true;
+					if ((System.Object)this.arrowGlowObject != null)
+						this.arrowGlowObject.renderer.enabled = true;
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), false);
 					levelDouble.levelDoubleStart = true;
 					UnityEngine.Application.LoadLevel("leveldouble");
@@ -403,7 +403,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 				{
 					(hit.collider).renderer.enabled = false;
 					this.ClearGlowObject = UnityEngine.GameObject.Find("ClearGlow");
-					this.ClearGlowObject.renderer.enabled = true;
+					if ((System.Object)this.ClearGlowObject != null)
+						this.ClearGlowObject.renderer.enabled = true;
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), false);
 					UnityEngine.Application.LoadLevel("leveldouble");
 				}
@@ -411,7 +412,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 				{
 					(hit.collider).renderer.enabled = false;
 					this.levelfailGlowObject = UnityEngine.GameObject.Find("levelfailGlow");
-					this.levelfailGlowObject.renderer.enabled = true;
+					if ((System.Object)this.levelfailGlowObject != null)
+						this.levelfailGlowObject.renderer.enabled = true;
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), false);
 					UnityEngine.Application.LoadLevel("leveldouble");
 				}
