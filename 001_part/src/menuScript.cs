@@ -334,7 +334,7 @@ public class menuScript : UnityEngine.MonoBehaviour
 					(hit.collider).renderer.enabled = false;
 					this.moreGlowObject = UnityEngine.GameObject.Find("moreGlow");
 					this.moreGlowObject.renderer.enabled = true;
-					this.audio.PlayOneShot(this.unLockSound);
+					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), true);
 					UnityEngine.Application.LoadLevel("new level");
 				}
 				if ((hit.collider).tag == "setting")
@@ -712,9 +712,6 @@ public class menuScript : UnityEngine.MonoBehaviour
 					if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(mainController.levelUnlocked[1], true) && !this.popupFlag)
 					{
 						(hit.collider).renderer.material.mainTexture = texture;
-						// Only Level2 plays unLockSound a second time here, after playSound has
-						// already played it.
-						this.audio.PlayOneShot(this.unLockSound);
 						UnityEngine.Application.LoadLevel("Level2");
 					}
 					else
@@ -1802,9 +1799,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 				// sound on.
 				if ((hit.collider).tag == "Sound")
 				{
-					// The click plays whatever the current sound setting is, because this call
-					// does not go through playSound.
-					this.audio.PlayOneShot(this.unLockSound);
+					// The click follows the setting as it was before this tap.
+					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), true);
 					System.String s1 = UnityEngine.PlayerPrefs.GetString("sound");
 					if (s1 == "True")
 					{
@@ -1827,7 +1823,7 @@ public class menuScript : UnityEngine.MonoBehaviour
 				// exist in the scene.
 				if ((hit.collider).tag == "Music")
 				{
-					this.audio.PlayOneShot(this.unLockSound);
+					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), true);
 					System.String s2 = UnityEngine.PlayerPrefs.GetString("music");
 					if (s2 == "True")
 					{
