@@ -75,7 +75,7 @@ public class pirateCollision : MonoBehaviour
 
 	public virtual void alertButtonClickedEvent(string positiveButton)
 	{
-		Debug.Log(RuntimeServices.op_Addition("alertButtonClickedEvent: ", positiveButton));
+		Debug.Log("alertButtonClickedEvent: " + positiveButton);
 		if (positiveButton == "Yes")
 			EtceteraAndroid.showAlert(string.Empty, "We're glad you like the game. Please show your support by writing a positive review!", "Review", "No Thanks");
 		if (positiveButton == "No")
@@ -105,39 +105,19 @@ public class pirateCollision : MonoBehaviour
 		mainController.isPause = false;
 		screenWidth = 350;
 
-		print(RuntimeServices.op_Addition("Screen Width : ", screenWidth));
-		int num;
-		string text;
-
-		int num2 = screenWidth;
+		print("Screen Width : " + screenWidth);
 		Vector3 vector = slideMoveFailed.transform.position;
-		float x;
-		Vector3 b;
-		int num3;
-		Vector3 vector2;
-		float x2;
-		Vector3 b2;
-		int num4;
-		Vector3 vector3;
-		float x3;
-		Vector3 b3;
-		vector.x = x = num2;
-		b = vector;
-		slideMoveFailed.transform.position = b;
-		num3 = screenWidth;
-		vector2 = slideMoveCleared.transform.position;
-		vector2.x = x2 = num3;
-		b2 = vector2;
-		slideMoveCleared.transform.position = b2;
-		num4 = screenWidth;
-		vector3 = pauseMenu.transform.position;
-		vector3.x = x3 = num4;
-		b3 = vector3;
-		pauseMenu.transform.position = b3;
-		for (num = 1; num <= 3; num++)
+		vector.x = screenWidth;
+		slideMoveFailed.transform.position = vector;
+		Vector3 vector2 = slideMoveCleared.transform.position;
+		vector2.x = screenWidth;
+		slideMoveCleared.transform.position = vector2;
+		Vector3 vector3 = pauseMenu.transform.position;
+		vector3.x = screenWidth;
+		pauseMenu.transform.position = vector3;
+		for (int i = 1; i <= 3; i++)
 		{
-			text = RuntimeServices.op_Addition("collectStar", num.ToString());
-			starObject = GameObject.FindWithTag(text);
+			starObject = GameObject.FindWithTag("collectStar" + i.ToString());
 			starObject.renderer.enabled = false;
 		}
 
@@ -155,20 +135,10 @@ public class pirateCollision : MonoBehaviour
 		{
 			transform.renderer.material.mainTexture = pirateGroundTexture;
 			ho.soundPlay = false;
-			object obj = soundEnable;
-			if (!(obj is string))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
-			}
-			playSound((string)obj, levelFailedsound);
+			playSound((string)RuntimeServices.Coerce(soundEnable, typeof(string)), levelFailedsound);
 			collision.gameObject.tag = "Untagged";
 			mainController.isLevelFailed = true;
-			object obj2 = levelScore;
-			if (!(obj2 is string))
-			{
-				obj2 = RuntimeServices.Coerce(obj2, typeof(string));
-			}
-			PlayerPrefs.SetInt((string)obj2, previousScore);
+			PlayerPrefs.SetInt((string)RuntimeServices.Coerce(levelScore, typeof(string)), previousScore);
 			ProcessAd();
 		}
 		if (collision.gameObject.tag == "Treasure" && !mainController.isLevelFailed && !mainController.isLevelClear)
@@ -176,7 +146,7 @@ public class pirateCollision : MonoBehaviour
 			if (mainController.levelNumber > 1)
 			{
 				prevLevels = mainController.levelNumber - 1;
-				levels = RuntimeServices.op_Addition("scoreLevel", prevLevels);
+				levels = "scoreLevel" + prevLevels;
 				previousScore = PlayerPrefs.GetInt(levels);
 				previousScore = RuntimeServices.UnboxInt32(mainController.scoreArray[prevLevels]);
 			}
@@ -197,28 +167,18 @@ public class pirateCollision : MonoBehaviour
 			transform.renderer.material.mainTexture = pirateTreasureTexture;
 			mainController.isLevelClear = true;
 			ho.soundPlay = false;
-			object obj3 = soundEnable;
-			if (!(obj3 is string))
-			{
-				obj3 = RuntimeServices.Coerce(obj3, typeof(string));
-			}
-			playSound((string)obj3, TreasureSound);
+			playSound((string)RuntimeServices.Coerce(soundEnable, typeof(string)), TreasureSound);
 			yield return new WaitForSeconds(0.01f);
-			object obj4 = soundEnable;
-			if (!(obj4 is string))
-			{
-				obj4 = RuntimeServices.Coerce(obj4, typeof(string));
-			}
-			playSound((string)obj4, levelClearsound);
+			playSound((string)RuntimeServices.Coerce(soundEnable, typeof(string)), levelClearsound);
 			collision.gameObject.tag = "Untagged";
 			int lNumber = mainController.levelNumber - 1;
 			mainController.starCollected[lNumber] = mainController.starCount;
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("LevelStar", lNumber), mainController.starCount);
+			PlayerPrefs.SetInt("LevelStar" + lNumber, mainController.starCount);
 			print(mainController.starCollected);
 			mainController.levelUnlocked[mainController.levelNumber] = true;
-			PlayerPrefs.SetString(RuntimeServices.op_Addition("Level", mainController.levelNumber), "true");
+			PlayerPrefs.SetString("Level" + mainController.levelNumber, "true");
 			Vector3 position = collision.gameObject.transform.position;
-			Transform explode = (Transform)Instantiate(effect, position, Quaternion.identity);
+			Instantiate(effect, position, Quaternion.identity);
 			Destroy(collision.gameObject);
 		}
 		if (collision.gameObject.tag == "plank" && sndPlay == "True")
@@ -227,12 +187,7 @@ public class pirateCollision : MonoBehaviour
 		}
 		if (collision.gameObject.tag == "box")
 		{
-			object obj5 = soundEnable;
-			if (!(obj5 is string))
-			{
-				obj5 = RuntimeServices.Coerce(obj5, typeof(string));
-			}
-			playSound((string)obj5, plankSound);
+			playSound((string)RuntimeServices.Coerce(soundEnable, typeof(string)), plankSound);
 		}
 		if (collision.gameObject.tag == "Fan")
 		{
@@ -256,7 +211,6 @@ public class pirateCollision : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (mainController.isLevelFailed)
 			StartCoroutine_Auto(AnimateBoxSlideIn());
 		if (!mainController.isLevelFailed)
@@ -265,7 +219,7 @@ public class pirateCollision : MonoBehaviour
 			StartCoroutine_Auto(LevelClearSlideIn());
 		if (!mainController.isLevelClear)
 			StartCoroutine_Auto(LevelClearSlideOut());
-		if (mainController.isPausePressed == flag)
+		if (mainController.isPausePressed)
 			StartCoroutine_Auto(LevelPauseSlideIn());
 		if (!mainController.isPausePressed)
 			StartCoroutine_Auto(LevelPauseSlideOut());
@@ -281,16 +235,11 @@ public class pirateCollision : MonoBehaviour
 		mainController.isLevelFailed = true;
 		if (slideMoveFailed.transform.position.x == screenWidth)
 		{
-			float x;
-			Vector3 vector;
-			float x2;
-			Vector3 b;
 			while (slideMoveFailed.transform.position.x >= 0)
 			{
-				float a = x = slideMoveFailed.transform.position.x - 15f;
-				vector = slideMoveFailed.transform.position;
-				vector.x = x2 = a;
-				slideMoveFailed.transform.position = b = vector;
+				Vector3 vector = slideMoveFailed.transform.position;
+				vector.x -= 15f;
+				slideMoveFailed.transform.position = vector;
 				yield return null;
 			}
 			mainController.showLevelFailedScore = true;
@@ -303,16 +252,11 @@ public class pirateCollision : MonoBehaviour
 		{
 			if (slideMoveFailed.transform.position.x == 0)
 			{
-				float x;
-				Vector3 vector;
-				float x2;
-				Vector3 b;
 				while (slideMoveFailed.transform.position.x <= screenWidth)
 				{
-					float a = x = slideMoveFailed.transform.position.x + 15f;
-					vector = slideMoveFailed.transform.position;
-					vector.x = x2 = a;
-					slideMoveFailed.transform.position = b = vector;
+					Vector3 vector = slideMoveFailed.transform.position;
+					vector.x += 15f;
+					slideMoveFailed.transform.position = vector;
 					yield return null;
 				}
 				mainController.showLevelFailedScore = false;
@@ -326,23 +270,18 @@ public class pirateCollision : MonoBehaviour
 		{
 			for (int i = 1; i <= mainController.starCount; i++)
 			{
-				string star = RuntimeServices.op_Addition("collectStar", i.ToString());
+				string star = "collectStar" + i.ToString();
 				starObject = GameObject.FindWithTag(star);
 				starObject.renderer.enabled = true;
 			}
 		}
 		if (slideMoveCleared.transform.position.x == screenWidth)
 		{
-			float x;
-			Vector3 vector;
-			float x2;
-			Vector3 b;
 			while (slideMoveCleared.transform.position.x >= 0)
 			{
-				float a = x = slideMoveCleared.transform.position.x - 20f;
-				vector = slideMoveCleared.transform.position;
-				vector.x = x2 = a;
-				slideMoveCleared.transform.position = b = vector;
+				Vector3 vector = slideMoveCleared.transform.position;
+				vector.x -= 20f;
+				slideMoveCleared.transform.position = vector;
 				yield return null;
 			}
 			mainController.showScore = true;
@@ -357,17 +296,11 @@ public class pirateCollision : MonoBehaviour
 			if (slideMoveCleared.transform.position.x == 0)
 			{
 				mainController.showScore = false;
-				float x;
-				Vector3 vector;
-				float x2;
-				Vector3 b;
-
 				while (slideMoveCleared.transform.position.x <= screenWidth)
 				{
-					float a = x = slideMoveCleared.transform.position.x + 25f;
-					vector = slideMoveCleared.transform.position;
-					vector.x = x2 = a;
-					slideMoveCleared.transform.position = b = vector;
+					Vector3 vector = slideMoveCleared.transform.position;
+					vector.x += 25f;
+					slideMoveCleared.transform.position = vector;
 					yield return null;
 				}
 			}
@@ -378,16 +311,11 @@ public class pirateCollision : MonoBehaviour
 	{
 		if (pauseMenu.transform.position.x == screenWidth)
 		{
-			float x;
-			Vector3 vector;
-			float x2;
-			Vector3 b;
 			while (pauseMenu.transform.position.x >= 0)
 			{
-				float a = x = pauseMenu.transform.position.x - 25f;
-				vector = pauseMenu.transform.position;
-				vector.x = x2 = a;
-				pauseMenu.transform.position = b = vector;
+				Vector3 vector = pauseMenu.transform.position;
+				vector.x -= 25f;
+				pauseMenu.transform.position = vector;
 				yield return null;
 			}
 			Time.timeScale = 0;
@@ -403,16 +331,11 @@ public class pirateCollision : MonoBehaviour
 		if (!(pauseMenu.transform.position.x > 0))
 		{
 			yield return new WaitForSeconds(0.1f);
-			float x;
-			Vector3 vector;
-			float x2;
-			Vector3 b;
 			while (pauseMenu.transform.position.x <= screenWidth - 25)
 			{
-				float a = x = pauseMenu.transform.position.x + 25f;
-				vector = pauseMenu.transform.position;
-				vector.x = x2 = a;
-				pauseMenu.transform.position = b = vector;
+				Vector3 vector = pauseMenu.transform.position;
+				vector.x += 25f;
+				pauseMenu.transform.position = vector;
 				yield return null;
 			}
 			Time.timeScale = 1;
@@ -428,28 +351,28 @@ public class pirateCollision : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			RaycastHit hit = default(RaycastHit);
+			RaycastHit hit;
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (((Component)hit.collider).tag == "refresh")
+				if (hit.collider.tag == "refresh")
 				{
 					mainController.isLevelClear = false;
 					mainController.isLevelFailed = false;
-					Application.LoadLevel(RuntimeServices.op_Addition("Level", mainController.levelNumber));
+					Application.LoadLevel("Level" + mainController.levelNumber);
 				}
-				if (((Component)hit.collider).tag == "back")
+				if (hit.collider.tag == "back")
 				{
 					if (mainController.levelNumber > 1)
 					{
 						hit.collider.enabled = false;
-						Application.LoadLevel(RuntimeServices.op_Addition("Level", (mainController.levelNumber - 1).ToString()));
+						Application.LoadLevel("Level" + (mainController.levelNumber - 1).ToString());
 					}
 					else
 						hit.collider.enabled = false;
 				}
-				if (((Component)hit.collider).tag == "nextLevel")
-					Application.LoadLevel(RuntimeServices.op_Addition("Level", (mainController.levelNumber + 1).ToString()));
+				if (hit.collider.tag == "nextLevel")
+					Application.LoadLevel("Level" + (mainController.levelNumber + 1).ToString());
 			}
 		}
 	}
