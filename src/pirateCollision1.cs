@@ -72,7 +72,7 @@ public class pirateCollision1 : MonoBehaviour
 		// All three panels park at x = 350. The slide-in coroutines only start when a panel's x
 		// equals this value exactly.
 		screenWidth = 350;
-		print(RuntimeServices.op_Addition("Screen Width : ", screenWidth));
+		print("Screen Width : " + screenWidth);
 		Vector3 vector = slideMoveFailed.transform.position;
 		vector.x = screenWidth;
 		slideMoveFailed.transform.position = vector;
@@ -86,7 +86,7 @@ public class pirateCollision1 : MonoBehaviour
 		// in the scene, or FindWithTag returns null and the renderer access throws.
 		for (int i = 1; i <= 3; i++)
 		{
-			starObject = GameObject.FindWithTag(RuntimeServices.op_Addition("collectStar", i.ToString()));
+			starObject = GameObject.FindWithTag("collectStar" + i.ToString());
 			starObject.renderer.enabled = false;
 		}
 		soundEnable = PlayerPrefs.GetString("sound");
@@ -124,12 +124,12 @@ public class pirateCollision1 : MonoBehaviour
 			// the next level.
 			int lNumber = mainController.levelNumber - 1;
 			mainController.starCollected[lNumber] = mainController.starCount;
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("LevelStar", lNumber), mainController.starCount);
+			PlayerPrefs.SetInt("LevelStar" + lNumber, mainController.starCount);
 			print(mainController.starCollected);
 			mainController.levelUnlocked[mainController.levelNumber] = true;
-			PlayerPrefs.SetString(RuntimeServices.op_Addition("Level", mainController.levelNumber), "true");
+			PlayerPrefs.SetString("Level" + mainController.levelNumber, "true");
 			Vector3 hitPosition = collision.gameObject.transform.position;
-			Transform explode = UnityEngine.Object.Instantiate(effect, hitPosition, Quaternion.identity) as Transform;
+			UnityEngine.Object.Instantiate(effect, hitPosition, Quaternion.identity);
 			UnityEngine.Object.Destroy(collision.gameObject);
 		}
 		// Plank hits read the sound setting fresh from PlayerPrefs. Other sounds use the value
@@ -160,8 +160,7 @@ public class pirateCollision1 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool num = true;
-		print(RuntimeServices.op_Addition("1 Main Controller  Pirate Collission: ", mainController.isPausePressed));
+		print("1 Main Controller  Pirate Collission: " + mainController.isPausePressed);
 		if (mainController.isLevelFailed)
 		{
 			StartCoroutine(AnimateBoxSlideIn());
@@ -174,12 +173,12 @@ public class pirateCollision1 : MonoBehaviour
 		{
 			StartCoroutine(LevelClearSlideIn());
 		}
-		print(RuntimeServices.op_Addition("Main Controller  Pirate Collission: ", mainController.isPausePressed));
+		print("Main Controller  Pirate Collission: " + mainController.isPausePressed);
 		if (!mainController.isLevelClear)
 		{
 			StartCoroutine(LevelClearSlideOut());
 		}
-		if (mainController.isPausePressed == num)
+		if (mainController.isPausePressed)
 		{
 			StartCoroutine(LevelPauseSlideIn());
 		}
@@ -240,7 +239,7 @@ public class pirateCollision1 : MonoBehaviour
 			// starCount is expected to be 0 to 3, matching the three collectStar tags.
 			for (int i = 1; i <= mainController.starCount; i++)
 			{
-				string star = RuntimeServices.op_Addition("collectStar", i.ToString());
+				string star = "collectStar" + i.ToString();
 				starObject = GameObject.FindWithTag(star);
 				starObject.renderer.enabled = true;
 			}
@@ -332,7 +331,7 @@ public class pirateCollision1 : MonoBehaviour
 					mainController.isLevelClear = false;
 					mainController.isLevelFailed = false;
 					// Scenes are named "Level" followed by the level number, for example "Level4".
-					Application.LoadLevel(RuntimeServices.op_Addition("Level", mainController.levelNumber));
+					Application.LoadLevel("Level" + mainController.levelNumber);
 				}
 				if (hit.collider.tag == "back")
 				{
@@ -341,7 +340,7 @@ public class pirateCollision1 : MonoBehaviour
 					if (mainController.levelNumber > 1)
 					{
 						hit.collider.enabled = false;
-						Application.LoadLevel(RuntimeServices.op_Addition("Level", (mainController.levelNumber - 1).ToString()));
+						Application.LoadLevel("Level" + (mainController.levelNumber - 1).ToString());
 					}
 					else
 					{
@@ -350,7 +349,7 @@ public class pirateCollision1 : MonoBehaviour
 				}
 				if (hit.collider.tag == "nextLevel")
 				{
-					Application.LoadLevel(RuntimeServices.op_Addition("Level", (mainController.levelNumber + 1).ToString()));
+					Application.LoadLevel("Level" + (mainController.levelNumber + 1).ToString());
 				}
 			}
 		}
