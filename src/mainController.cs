@@ -7,7 +7,7 @@ public class mainController : UnityEngine.MonoBehaviour
 	public mainController()
 	{
 		// Default background volume, applied before the inspector values are set.
-		this.BGMusicVolume = (float)0.6;
+		this.BGMusicVolume = 0.6f;
 	}
 
 	[NonSerialized]
@@ -189,47 +189,36 @@ public class mainController : UnityEngine.MonoBehaviour
 		// "true" unlocks it.
 		for (   int a = 0;   a < 72;   a++ )
 		{
-			
+			levelNow = "Level" + a;
+			string unlocked = UnityEngine.PlayerPrefs.GetString((string)levelNow);
+			if ( unlocked == "true" )
 			{
-				levelNow = "Level" + a;
-				object cs = levelNow;
-				if ( ! ( cs is string ) )
-				cs = RuntimeServices.Coerce (cs, typeof ( System.String ));
-				string unlocked = UnityEngine.PlayerPrefs.GetString((System.String)cs);
-				if ( unlocked == "true" )
-				{
-					levelUnlocked[a] = (object)true;
-				}
-				 else
-				{
-					levelUnlocked[a] = (object)false;
-				}
+				levelUnlocked[a] = true;
+			}
+			 else
+			{
+				levelUnlocked[a] = false;
 			}
 		}
 		// The first level is always unlocked, whatever was saved.
-		levelUnlocked[0] = (object)true;
+		levelUnlocked[0] = true;
 		for (int d = 0; d < 72; d++)
 		{
-			string csLocal = "scoreLevel" + d;
-			int score = UnityEngine.PlayerPrefs.GetInt(csLocal);
-			scoreArray[d] = (object)score;
+			string scoreKey = "scoreLevel" + d;
+			int score = UnityEngine.PlayerPrefs.GetInt(scoreKey);
+			scoreArray[d] = score;
 			// A missing or negative saved score is stored back as 0, so every level has a score
 			// key after the first run.
 			if (score <= 0)
 			{
-				scoreArray[d] = (object)0;
-				UnityEngine.PlayerPrefs.SetInt(csLocal, 0);
+				scoreArray[d] = 0;
+				UnityEngine.PlayerPrefs.SetInt(scoreKey, 0);
 			}
 		}
 		for ( int j = 0 ; j < 72 ; j++ )
 		{
-			
-			{
-				string csLocal = "LevelStar" + j;
-				int starr = UnityEngine.PlayerPrefs.GetInt(csLocal);
-				// A missing star key reads as 0.
-				starCollected[j] = (object)starr;
-			}
+			// A missing star key reads as 0.
+			starCollected[j] = UnityEngine.PlayerPrefs.GetInt("LevelStar" + j);
 		}
 		SoundOff = UnityEngine.GameObject.Find("SoundNo");
 		MusicOff = UnityEngine.GameObject.Find("MusicNo");
@@ -262,7 +251,6 @@ public class mainController : UnityEngine.MonoBehaviour
 
 	public virtual  void  Update (
 	) {
-		bool playMusic = true;
 		// Settings are re-read from PlayerPrefs every frame, so a change elsewhere takes effect on
 		// the next frame.
 		string musicPlayStatus = UnityEngine.PlayerPrefs.GetString("music");
@@ -280,7 +268,7 @@ public class mainController : UnityEngine.MonoBehaviour
 		}
 		// Playback restarts only once per request: BGMusicPlay is cleared here and must be set
 		// true again to replay.
-		if ( musicPlayStatus == "True" && BGMusicPlay == playMusic )
+		if ( musicPlayStatus == "True" && BGMusicPlay )
 		{
 			BGMusicPlay = false;
 			BGMusic.audio.playOnAwake = true;

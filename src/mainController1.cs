@@ -109,13 +109,8 @@ public class mainController1 : UnityEngine.MonoBehaviour
 		// counts as unlocked, so a missing key leaves the level locked.
 		for (int i = 0; i < 60; i++)
 		{
-			levelNow = Boo.Lang.Runtime.RuntimeServices.op_Addition(
-						"Level",
-						i);
-			string levelUnlockedString = UnityEngine.PlayerPrefs.GetString(
-							(string)Boo.Lang.Runtime.RuntimeServices.Coerce(
-								levelNow,
-								typeof(string)));
+			levelNow = "Level" + i;
+			string levelUnlockedString = UnityEngine.PlayerPrefs.GetString((string)levelNow);
 			if (levelUnlockedString == "true")
 				levelUnlocked[i] = true;
 			else
@@ -123,9 +118,7 @@ public class mainController1 : UnityEngine.MonoBehaviour
 		}
 		for (int i = 0; i < 60; i++)
 		{
-			string scoreTempString = Boo.Lang.Runtime.RuntimeServices.op_Addition(
-						"scoreLevel",
-						i);
+			string scoreTempString = "scoreLevel" + i;
 			int scoreTemp = UnityEngine.PlayerPrefs.GetInt(scoreTempString);
 			scoreArray[i] = scoreTemp;
 			// A missing score key reads as 0 and a negative stored score is clamped to 0 and
@@ -141,9 +134,7 @@ public class mainController1 : UnityEngine.MonoBehaviour
 		}
 		for (int i = 0; i < 60; i++)
 		{
-			string star = Boo.Lang.Runtime.RuntimeServices.op_Addition(
-						"LevelStar",
-						i);
+			string star = "LevelStar" + i;
 			int starTemp = UnityEngine.PlayerPrefs.GetInt(star);
 			starCollected[i] = starTemp;
 		}
@@ -166,10 +157,7 @@ public class mainController1 : UnityEngine.MonoBehaviour
 			MusicOff.renderer.enabled = true;
 			MusicOn.renderer.enabled = false;
 		}
-	   print(
-			Boo.Lang.Runtime.RuntimeServices.op_Addition(
-						"Sound............ : ",
-						sndPlay));
+		print("Sound............ : " + sndPlay);
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(sndPlay, "True"))
 		{
 			SoundOn.renderer.enabled = true;
@@ -185,7 +173,6 @@ public class mainController1 : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool oneVar = true;
 		string msc = UnityEngine.PlayerPrefs.GetString("music");
 		string snd = UnityEngine.PlayerPrefs.GetString("sound");
 		UnityEngine.GameObject BGMS = UnityEngine.GameObject.Find("BGSound");
@@ -196,26 +183,17 @@ public class mainController1 : UnityEngine.MonoBehaviour
 			BGMS.audio.Pause();
 			isPause = true;
 		}
-		print(
-		Boo.Lang.Runtime.RuntimeServices.op_Addition(
-					"Music On : ",
-					msc));
+		print("Music On : " + msc);
 		if (msc == "False")
 		{
 			BGMS.audio.playOnAwake = false;
 			BGMS.audio.Pause();
 		}
-	   print(
-		Boo.Lang.Runtime.RuntimeServices.op_Addition(
-					"Music : ",
-					msc));
-		print(
-		Boo.Lang.Runtime.RuntimeServices.op_Addition(
-					"main controller BGMusic : ",
-					mainController.BGMusicPlay));
+		print("Music : " + msc);
+		print("main controller BGMusic : " + mainController.BGMusicPlay);
 		// BGMusicPlay acts as a one-shot request: it is cleared before Play, so music resumes once
 		// per request rather than restarting every frame.
-		if (msc == "True" && mainController.BGMusicPlay == oneVar)
+		if (msc == "True" && mainController.BGMusicPlay)
 		{
 			mainController.BGMusicPlay = false;
 			BGMS.audio.Play();
