@@ -7,11 +7,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return lhs + rhs;
-		}
-
 		/// <summary>Null and values already of the type pass through; others are converted.</summary>
 		public static object Coerce(object value, Type toType)
 		{
