@@ -23,7 +23,7 @@ public class AdController : MonoBehaviour {
 		{
 			try{
 				AdMobAndroid.createBanner("YOUR_ADMOB_BANNER_UNIT_ID", AdMobAndroidAd.phone320x50, AdMobAdPlacement.TopCenter);
-			}catch(System.Exception e)	{}
+			}catch(System.Exception)	{}
 		}	
 	}
 	
@@ -31,7 +31,7 @@ public class AdController : MonoBehaviour {
 	{
 		try{
 			AdMobAndroid.destroyBanner();
-		}catch(System.Exception e)	{}
+		}catch(System.Exception)	{}
 	}
 	
 	public static void ShowInterstatial() 
@@ -44,12 +44,12 @@ public class AdController : MonoBehaviour {
 				ChartboostAndroid.showInterstitial("default");
 				// Preload AdMob now because the next call shows AdMob.
 				AdMobAndroid.requestInterstital("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-				}catch(System.Exception e)	{}
+				}catch(System.Exception)	{}
 			}else{
 				try{
 				AdMobAndroid.displayInterstital();
 				ChartboostAndroid.cacheInterstitial ("default");
-				}catch(System.Exception e)	{}
+				}catch(System.Exception)	{}
 			}
 			// Flips even when the show call throws, so the networks alternate on every call while
 			// ads are on.

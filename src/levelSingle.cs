@@ -5,10 +5,6 @@ using System;
 [Serializable]
 public class levelSingle : UnityEngine.MonoBehaviour
 {
-	public levelSingle()
-	{
-	}
-
 	// Use this for initialization
 	public virtual  void  Start (
 	) {}

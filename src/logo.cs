@@ -1,17 +1,12 @@
 using System.Collections;
 using System;
-using Boo.Lang.Runtime;
 [Serializable]
 public class logo : UnityEngine.MonoBehaviour
 {
-	public logo()
-	{
-	}
-
 	public virtual  IEnumerator Start (
 	) {
 		// The splash screen stays up for four seconds before the story scene loads.
-		yield return new UnityEngine.WaitForSeconds((float)(4));
+		yield return new UnityEngine.WaitForSeconds(4f);
 		UnityEngine.Application.LoadLevel("story");
 	}
 

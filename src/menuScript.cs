@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections;
 using Boo.Lang.Runtime;
 
@@ -266,7 +265,6 @@ public class menuScript : UnityEngine.MonoBehaviour
 	//open menu
 	public virtual void  Update()
 	{
-		bool o1 = true;
 		// Re-read every frame so a toggle made on the settings screen takes effect on the next
 		// tap.
 		this.sndPlay = UnityEngine.PlayerPrefs.GetString("sound");
@@ -582,7 +580,7 @@ public class menuScript : UnityEngine.MonoBehaviour
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), false);
 					// The resume glow is not turned off here. resumeGlowOff does that, but only
 					// when isPausePressed is false.
-					UnityEngine.Time.timeScale = (float) 1;
+					UnityEngine.Time.timeScale = 1;
 					mainController.isPausePressed = false;
 				}
 				if ((hit.collider).tag == "back")
@@ -692,7 +690,7 @@ public class menuScript : UnityEngine.MonoBehaviour
 				//LEVEL1
 				if ((hit.collider).tag == "Level1")
 				{
-					if (this.popupFlag == o1)
+					if (this.popupFlag)
 					{
 						return ;
 					}
@@ -1782,7 +1780,7 @@ public class menuScript : UnityEngine.MonoBehaviour
 					}
 				}
 				//LEVEL3 END
-				if ((hit.collider).name == "closePopUp" && this.popupFlag == o1)
+				if ((hit.collider).name == "closePopUp" && this.popupFlag)
 				{
 					this.popupFlag = false;
 					this.levelLockedCloseGlow.renderer.enabled = true;
@@ -1867,9 +1865,8 @@ public class menuScript : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  playSound(System.String isSound, bool lockLevel)
 	{
-		bool o1 = true;
 		if (isSound == "True")
-			if (lockLevel == o1)
+			if (lockLevel)
 				this.audio.PlayOneShot(this.unLockSound);
 			else
 				this.audio.PlayOneShot(this.lockSound);
@@ -2046,14 +2043,13 @@ public class menuScript : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  BackSound()
 	{
-		bool o1 = true;
 		this.sndPlay = UnityEngine.PlayerPrefs.GetString("sound");
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sndPlay, "True") && !this.audio.isPlaying)
 		{
 			this.audio.clip = this.unLockSound;
 			this.audio.Play();
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sndPlay, "True") && this.audio.isPlaying == o1)
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.sndPlay, "True") && this.audio.isPlaying)
 		{
 			this.audio.clip = this.unLockSound;
 			this.audio.Pause();

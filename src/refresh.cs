@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
@@ -88,7 +87,6 @@ public class refresh : MonoBehaviour
 
 	public virtual void PlaySound()
 	{
-		bool num = true;
 		sndPlay = PlayerPrefs.GetString("sound");
 		// The first call starts the looping clip. A call while it is already playing pauses it
 		// instead.
@@ -98,7 +96,7 @@ public class refresh : MonoBehaviour
 			audio.Play();
 			audio.loop = true;
 		}
-		else if (RuntimeServices.EqualityOperator(sndPlay, "True") && audio.isPlaying == num)
+		else if (RuntimeServices.EqualityOperator(sndPlay, "True") && audio.isPlaying)
 		{
 			audio.clip = RefreshSound;
 			audio.Pause();
