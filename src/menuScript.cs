@@ -1788,10 +1788,10 @@ public class menuScript : UnityEngine.MonoBehaviour
 				}
 				// Shared locals for the two settings toggles. Each one is reassigned by Find
 				// before use.
-				UnityEngine.GameObject sndON = null;
-				UnityEngine.GameObject MusicON = null;
-				UnityEngine.GameObject musicONShadow = null;
-				UnityEngine.GameObject musicONSwitch = null;
+				UnityEngine.GameObject soundIcon = null;
+				UnityEngine.GameObject musicIcon = null;
+				UnityEngine.GameObject musicYesShadow = null;
+				UnityEngine.GameObject musicNoShadow = null;
 				// Sound toggle: the stored string flips between "True" and "False". Any value
 				// other than "True", including an unset key, counts as off, so the first tap turns
 				// sound on.
@@ -1799,21 +1799,21 @@ public class menuScript : UnityEngine.MonoBehaviour
 				{
 					// The click follows the setting as it was before this tap.
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), true);
-					System.String s1 = UnityEngine.PlayerPrefs.GetString("sound");
-					if (s1 == "True")
+					System.String soundSetting = UnityEngine.PlayerPrefs.GetString("sound");
+					if (soundSetting == "True")
 					{
-						sndON = UnityEngine.GameObject.Find("SoundYes");
-						sndON.renderer.enabled = false;
-						sndON = UnityEngine.GameObject.Find("SoundNo");
-						sndON.renderer.enabled = true;
+						soundIcon = UnityEngine.GameObject.Find("SoundYes");
+						soundIcon.renderer.enabled = false;
+						soundIcon = UnityEngine.GameObject.Find("SoundNo");
+						soundIcon.renderer.enabled = true;
 						UnityEngine.PlayerPrefs.SetString("sound", "False");
 					}
 					else
 					{
-						sndON = UnityEngine.GameObject.Find("SoundNo");
-						sndON.renderer.enabled = false;
-						sndON = UnityEngine.GameObject.Find("SoundYes");
-						sndON.renderer.enabled = true;
+						soundIcon = UnityEngine.GameObject.Find("SoundNo");
+						soundIcon.renderer.enabled = false;
+						soundIcon = UnityEngine.GameObject.Find("SoundYes");
+						soundIcon.renderer.enabled = true;
 						UnityEngine.PlayerPrefs.SetString("sound", "True");
 					}
 				}
@@ -1822,17 +1822,17 @@ public class menuScript : UnityEngine.MonoBehaviour
 				if ((hit.collider).tag == "Music")
 				{
 					playSound((string)Boo.Lang.Runtime.RuntimeServices.Coerce(this.sndPlay, typeof(string)), true);
-					System.String s2 = UnityEngine.PlayerPrefs.GetString("music");
-					if (s2 == "True")
+					System.String musicSetting = UnityEngine.PlayerPrefs.GetString("music");
+					if (musicSetting == "True")
 					{
-						MusicON = UnityEngine.GameObject.Find("MusicYes");
-						MusicON.renderer.enabled = false;
-						musicONShadow = UnityEngine.GameObject.Find("MusicYesShadow");
-						musicONShadow.renderer.enabled = false;
-						MusicON = UnityEngine.GameObject.Find("MusicNo");
-						MusicON.renderer.enabled = true;
-						musicONSwitch = UnityEngine.GameObject.Find("MusicNoShadow");
-						musicONSwitch.renderer.enabled = true;
+						musicIcon = UnityEngine.GameObject.Find("MusicYes");
+						musicIcon.renderer.enabled = false;
+						musicYesShadow = UnityEngine.GameObject.Find("MusicYesShadow");
+						musicYesShadow.renderer.enabled = false;
+						musicIcon = UnityEngine.GameObject.Find("MusicNo");
+						musicIcon.renderer.enabled = true;
+						musicNoShadow = UnityEngine.GameObject.Find("MusicNoShadow");
+						musicNoShadow.renderer.enabled = true;
 						UnityEngine.PlayerPrefs.SetString("music", "False");
 						// Clearing musicManager.go drops its reference to the music object.
 						// BGMusicPlay is set to true in both branches, so whatever reads it
@@ -1842,14 +1842,14 @@ public class menuScript : UnityEngine.MonoBehaviour
 					}
 					else
 					{
-						MusicON = UnityEngine.GameObject.Find("MusicNo");
-						MusicON.renderer.enabled = false;
-						MusicON = UnityEngine.GameObject.Find("MusicYes");
-						MusicON.renderer.enabled = true;
-						musicONShadow = UnityEngine.GameObject.Find("MusicYesShadow");
-						musicONShadow.renderer.enabled = true;
-						musicONSwitch = UnityEngine.GameObject.Find("MusicNoShadow");
-						musicONSwitch.renderer.enabled = false;
+						musicIcon = UnityEngine.GameObject.Find("MusicNo");
+						musicIcon.renderer.enabled = false;
+						musicIcon = UnityEngine.GameObject.Find("MusicYes");
+						musicIcon.renderer.enabled = true;
+						musicYesShadow = UnityEngine.GameObject.Find("MusicYesShadow");
+						musicYesShadow.renderer.enabled = true;
+						musicNoShadow = UnityEngine.GameObject.Find("MusicNoShadow");
+						musicNoShadow.renderer.enabled = false;
 						UnityEngine.PlayerPrefs.SetString("music", "True");
 						mainController.BGMusicPlay = true;
 					}
