@@ -254,7 +254,6 @@ public class mainController : UnityEngine.MonoBehaviour
 		// Settings are re-read from PlayerPrefs every frame, so a change elsewhere takes effect on
 		// the next frame.
 		string musicPlayStatus = UnityEngine.PlayerPrefs.GetString("music");
-		string soundPlayStatus = UnityEngine.PlayerPrefs.GetString("sound");
 		UnityEngine.GameObject BGMusic = UnityEngine.GameObject.Find("BGSound");
 		if ( musicPlayStatus == "False" )
 		{

@@ -174,7 +174,6 @@ public class mainController1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		string msc = UnityEngine.PlayerPrefs.GetString("music");
-		string snd = UnityEngine.PlayerPrefs.GetString("sound");
 		UnityEngine.GameObject BGMS = UnityEngine.GameObject.Find("BGSound");
 		// Pausing runs every frame while the music pref is "False", and playOnAwake is turned off
 		// as well.
