@@ -251,8 +251,8 @@ public class mainController : UnityEngine.MonoBehaviour
 
 	public virtual  void  Update (
 	) {
-		// Settings are re-read from PlayerPrefs every frame, so a change elsewhere takes effect on
-		// the next frame.
+		// The music setting is re-read from PlayerPrefs every frame, so a change elsewhere takes
+		// effect on the next frame.
 		string musicPlayStatus = UnityEngine.PlayerPrefs.GetString("music");
 		UnityEngine.GameObject BGMusic = UnityEngine.GameObject.Find("BGSound");
 		if ( musicPlayStatus == "False" )
